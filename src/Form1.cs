@@ -192,6 +192,12 @@ namespace Boomer_Network_Scan
             (string localIPAddress, _) = GetLocalIPAddress();
             Console.WriteLine("Local IP Address: " + localIPAddress);
 
+            // Without an IPv4 address there is no /24 to scan.
+            if (localIPAddress == "")
+            {
+                return;
+            }
+
             string networkPrefix = GetNetworkPrefix(localIPAddress); // Extract the network prefix from the local IP address
             Console.WriteLine("Network Prefix: " + networkPrefix);
 
