@@ -110,7 +110,8 @@ namespace Boomer_Network_Scan
 
                         if (reply.Status == IPStatus.Success)
                         {
-                            string deviceName = GetDeviceName(targetIP);
+                            // The reverse lookup blocks, so it runs off the UI thread.
+                            string deviceName = await Task.Run(() => GetDeviceName(targetIP));
                             string ipAssignmentType = GetIPAssignmentType(targetIP);
 
                             // Each address is visited once, so Add never meets a duplicate key.
