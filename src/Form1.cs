@@ -202,7 +202,10 @@ namespace Boomer_Network_Scan
             string networkPrefix = GetNetworkPrefix(localIPAddress); // Extract the network prefix from the local IP address
             Console.WriteLine("Network Prefix: " + networkPrefix);
 
+            // Disabled while the scan runs, so a second click cannot start another scan.
+            btScanNetwork.Enabled = false;
             Dictionary<string, string[]> activeDevices = await ScanNetworkAsync(networkPrefix); // Start the network scan asynchronously
+            btScanNetwork.Enabled = true;
 
             int ipCount = activeDevices.Count;
             tbIpCount.Text = ipCount.ToString();
