@@ -281,7 +281,7 @@ namespace Boomer_Network_Scan
                     }
                 }
 
-                SaveFileDialog saveFileDialog = new()
+                using SaveFileDialog saveFileDialog = new()
                 {
                     Filter = "Excel files (*.xlsx)|*.xlsx",
                     Title = "Export to Excel"
