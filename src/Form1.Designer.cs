@@ -43,9 +43,9 @@ namespace Boomer_Network_Scan
             label4 = new Label();
             tbIpCount = new TextBox();
             label5 = new Label();
-            textBox1 = new TextBox();
+            tbUserName = new TextBox();
             label6 = new Label();
-            textBox2 = new TextBox();
+            tbUserDirectory = new TextBox();
             label7 = new Label();
             tbDNS = new TextBox();
             btSaveAsExcel = new Button();
@@ -171,12 +171,12 @@ namespace Boomer_Network_Scan
             label5.TabIndex = 12;
             label5.Text = "Current User Name";
             // 
-            // textBox1
+            // tbUserName
             // 
-            textBox1.Location = new Point(21, 317);
-            textBox1.Name = "textBox1";
-            textBox1.Size = new Size(125, 23);
-            textBox1.TabIndex = 11;
+            tbUserName.Location = new Point(21, 317);
+            tbUserName.Name = "tbUserName";
+            tbUserName.Size = new Size(125, 23);
+            tbUserName.TabIndex = 11;
             // 
             // label6
             // 
@@ -188,12 +188,12 @@ namespace Boomer_Network_Scan
             label6.TabIndex = 14;
             label6.Text = "Current User Directory";
             // 
-            // textBox2
+            // tbUserDirectory
             // 
-            textBox2.Location = new Point(21, 366);
-            textBox2.Name = "textBox2";
-            textBox2.Size = new Size(125, 23);
-            textBox2.TabIndex = 13;
+            tbUserDirectory.Location = new Point(21, 366);
+            tbUserDirectory.Name = "tbUserDirectory";
+            tbUserDirectory.Size = new Size(125, 23);
+            tbUserDirectory.TabIndex = 13;
             // 
             // label7
             // 
@@ -233,9 +233,9 @@ namespace Boomer_Network_Scan
             Controls.Add(label7);
             Controls.Add(tbDNS);
             Controls.Add(label6);
-            Controls.Add(textBox2);
+            Controls.Add(tbUserDirectory);
             Controls.Add(label5);
-            Controls.Add(textBox1);
+            Controls.Add(tbUserName);
             Controls.Add(label4);
             Controls.Add(tbIpCount);
             Controls.Add(label3);
@@ -271,9 +271,9 @@ namespace Boomer_Network_Scan
         private Label label4;
         private TextBox tbIpCount;
         private Label label5;
-        private TextBox textBox1;
+        private TextBox tbUserName;
         private Label label6;
-        private TextBox textBox2;
+        private TextBox tbUserDirectory;
         private Label label7;
         private TextBox tbDNS;
         private Button btSaveAsExcel;

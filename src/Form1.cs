@@ -22,8 +22,8 @@ namespace Boomer_Network_Scan
             tbDNS.Text = dnsServerIp;
             string userName = WindowsIdentity.GetCurrent().Name;
             string currentDir = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
-            textBox1.Text = userName;
-            textBox2.Text = currentDir;
+            tbUserName.Text = userName;
+            tbUserDirectory.Text = currentDir;
         }
 
         private (string ipAddress, string subnetMask) GetLocalIPAddress()
