@@ -271,8 +271,8 @@ namespace Boomer_Network_Scan
 
                     for (int j = 0; j < item.SubItems.Count; j++)
                     {
-                        // EPPlus cells are 1-based; row 1 holds headers, so item i goes to row i +
-                        // 2.
+                        // EPPlus cells are 1-based; row 1 holds headers, so item i goes to
+                        // row i + 2.
                         ExcelRange cell = worksheet.Cells[i + 2, j + 1];
                         cell.Value = item.SubItems[j].Text;
                         // Keeps entries like IP addresses stored as text rather than converted to
